@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Diagnostics;
+using Translator;
 
 namespace GarminTXTextractor
 {
@@ -15,6 +16,7 @@ namespace GarminTXTextractor
     {
         private System.ComponentModel.IContainer components;
         private MenuStrip mns_Menu;
+        private ToolStripMenuItem tsm_Language;
         private ToolStripMenuItem tsm_Version;
         private ToolStripMenuItem tsm_Guide;
         private ToolStripMenuItem tsm_About;
@@ -29,6 +31,10 @@ namespace GarminTXTextractor
         /// Okno O aplikácii
         /// </summary>
         private About about;
+        /// <summary>
+        /// Preklad rozhrania z jazykových súborov
+        /// </summary>
+        private Lang lang;
 
         /// <summary>
         /// Vyčistí všetky použité zdroje.
@@ -50,6 +56,7 @@ namespace GarminTXTextractor
         private void InitializeComponent()
         {
             this.mns_Menu = new System.Windows.Forms.MenuStrip();
+            this.tsm_Language = new System.Windows.Forms.ToolStripMenuItem();
             this.tsm_Version = new System.Windows.Forms.ToolStripMenuItem();
             this.tsm_Guide = new System.Windows.Forms.ToolStripMenuItem();
             this.tsm_About = new System.Windows.Forms.ToolStripMenuItem();
@@ -62,11 +69,18 @@ namespace GarminTXTextractor
             // mns_Menu
             //
             this.mns_Menu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsm_Language,
             this.tsm_Version});
             this.mns_Menu.Location = new System.Drawing.Point(0, 0);
             this.mns_Menu.Name = "mns_Menu";
             this.mns_Menu.Size = new System.Drawing.Size(784, 24);
             this.mns_Menu.TabIndex = 0;
+            //
+            // tsm_Language
+            //
+            this.tsm_Language.Name = "tsm_Language";
+            this.tsm_Language.Size = new System.Drawing.Size(45, 20);
+            this.tsm_Language.Text = "Jazyk";
             //
             // tsm_Version
             //
@@ -141,6 +155,18 @@ namespace GarminTXTextractor
             this.strings = new Strings();
             this.about = new About();
             this.tsl_Status.Text = this.strings.str_BasicHelpText;
+
+            this.lang = new Lang(null);
+            this.lang.AddControlToTranslate(this);
+            this.lang.AddControlToTranslate(this.about);
+            this.lang.AddClassToTranslate(this.strings);
+            // Jazykové súbory sú v adresári Languages vedľa zostavených súborov programu
+            foreach (Translation translation in Lang.GetAllTranslations(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Languages")))
+            {
+                ToolStripMenuItem tsm_Translation = new ToolStripMenuItem(translation.Name, null, this.tsm_Translation_Click);
+                tsm_Translation.Tag = translation;
+                this.tsm_Language.DropDownItems.Add(tsm_Translation);
+            }
         }
 
         /// <summary>
@@ -150,6 +176,17 @@ namespace GarminTXTextractor
         public static void SpustSubor(string sFilename)
         {
             Process.Start(Path.Combine(Application.StartupPath, sFilename));
+        }
+
+        /// <summary>
+        /// Zmena jazyka rozhrania na preklad vybranej položky
+        /// </summary>
+        private void tsm_Translation_Click(object sender, EventArgs e)
+        {
+            this.lang.ChangeLanguageFile(((Translation)((ToolStripMenuItem)sender).Tag).FileNamePath);
+            this.lang.TranslateAll();
+            // ToolStripStatusLabel nie je Control, preto ho Lang nepreloží
+            this.tsl_Status.Text = this.strings.str_BasicHelpText;
         }
 
         /// <summary>
