@@ -1,7 +1,10 @@
+using System.Linq;
 using System.Windows.Forms;
 using GarminTXTextractor;
 using Translator;
 using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace GarminTXTextractor.Tests
 {
@@ -20,6 +23,19 @@ namespace GarminTXTextractor.Tests
                 form.Show();
                 Application.DoEvents();
                 Assert.Equal(new Strings().str_BasicHelpText, FindItem(form, "sts_Status", "tsl_Status").Text);
+            }
+        }
+
+        [Fact]
+        public void ChoosingEnglishTranslatesStatusBar()
+        {
+            using (Gartran form = new Gartran())
+            {
+                form.Show();
+                ToolStripMenuItem tsm_Language = (ToolStripMenuItem)FindItem(form, "mns_Menu", "tsm_Language");
+                Assert.Equal("English", Assert.Single(tsm_Language.DropDownItems.Cast<ToolStripItem>()).Text);
+                tsm_Language.DropDownItems[0].PerformClick();
+                Assert.StartsWith("To show help, hold the cursor", FindItem(form, "sts_Status", "tsl_Status").Text);
             }
         }
     }
