@@ -509,7 +509,7 @@ namespace Translator {
                             else
                                 objectText[objectName.IndexOf(name)] = "";
                             if (!ctrl.Name.Contains("_NH_"))
-                                objectHelp[objectName.IndexOf(name)] = (String)ctrl.Tag;
+                                objectHelp[objectName.IndexOf(name)] = ctrl.Tag as String;
                             else
                                 objectHelp[objectName.IndexOf(name)] = "";
                         }
@@ -523,7 +523,7 @@ namespace Translator {
                             else
                                 objectText.Add("");
                             if (!ctrl.Name.Contains("_NH_"))
-                                objectHelp.Add((String)ctrl.Tag);
+                                objectHelp.Add(ctrl.Tag as String);
                             else
                                 objectHelp.Add("");
                             objectInfo.Add("");

@@ -36,6 +36,7 @@ namespace GarminTXTextractor.Tests
             form.Controls.Add(new Label { Name = "lbl_Title2", Text = "Druhý" });
             form.Controls.Add(new Label { Name = "lbl_Zero0", Text = "Nula" });
             form.Controls.Add(new Label { Name = "lbl_Skip_NO_", Text = "Vynechaný" });
+            form.Controls.Add(new Label { Name = "lbl_Count", Text = "Počet", Tag = 5 });
             Panel panel = new Panel { Name = "pnl_Box" };
             panel.Controls.Add(new Button { Name = "btn__NT_Save", Text = "Uložiť", Tag = "pomoc k uloženiu" });
             panel.Controls.Add(new Button { Name = "btn__NH_Open", Text = "Otvoriť", Tag = "pomoc k otvoreniu" });
@@ -83,6 +84,7 @@ namespace GarminTXTextractor.Tests
             Assert.Equal("Nula", lang.getTextFor("lbl_Zero0"));
             Assert.Equal("", lang.getTextFor("lbl_Title2"));
             Assert.Equal("", lang.getTextFor("lbl_Skip_NO_"));
+            Assert.Equal("Počet", lang.getTextFor("lbl_Count"));
             Assert.Equal("", lang.getTextFor("btn_Save"));
             Assert.Equal("pomoc k uloženiu", lang.getHelpFor("btn_Save"));
             Assert.Equal("Otvoriť", lang.getTextFor("btn_Open"));
