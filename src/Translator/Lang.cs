@@ -140,6 +140,7 @@ namespace Translator {
         /// </summary>
         public void ReloadLanguageFile() {
             if (languageFile != null && languageFile != "" && File.Exists(languageFile)) {
+                XmlTextReader XMLTranslation = null;
                 try {
                     // The lists are cleared only when the file exists. For a missing or empty
                     // path, the previous translations stay loaded.
@@ -149,7 +150,7 @@ namespace Translator {
                     objectInfo.Clear();
                     // The resolver is null, so no external entities or DTDs are fetched while
                     // reading.
-                    XmlTextReader XMLTranslation = new XmlTextReader(languageFile);
+                    XMLTranslation = new XmlTextReader(languageFile);
                     XMLTranslation.XmlResolver = null;
                     XmlNodeType type;
                     String elementName = "";
@@ -242,6 +243,7 @@ namespace Translator {
                     }
                     XMLTranslation.Close();
                 } catch (Exception ex) {
+                    if (XMLTranslation != null) XMLTranslation.Close();
                     MessageBox.Show("Language file parsing error. Check file.");
                 }
             }  
@@ -363,11 +365,12 @@ namespace Translator {
         /// <param name="fileName">The name of the destination file</param>
         /// <returns>True if the translation was correctly saved, false if It wasn't</returns>
         public bool SaveAs(String fileName) {
+            XmlTextWriter XMLTranslation = null;
             try {
                 // The old file is deleted before writing. If writing fails partway, false is
                 // returned and the old content is gone.
                 if (File.Exists(fileName)) File.Delete(fileName);
-                XmlTextWriter XMLTranslation = new XmlTextWriter(fileName, Encoding.UTF8);
+                XMLTranslation = new XmlTextWriter(fileName, Encoding.UTF8);
                 // Compact writes everything on one line. Otherwise elements are indented.
                 if (Compact)    XMLTranslation.Formatting = Formatting.None;
                 else            XMLTranslation.Formatting = Formatting.Indented;
@@ -405,6 +408,7 @@ namespace Translator {
                 XMLTranslation.Close();
                 return true;
             } catch {
+                if (XMLTranslation != null) XMLTranslation.Close();
                 return false;
             }
         }
@@ -668,9 +672,10 @@ namespace Translator {
             // Reads only the header. Parsing stops as soon as "body" opens, so large object lists
             // are never read. Any read error, such as a file that is not XML or a missing file,
             // makes this method return null.
+            XmlTextReader XMLTranslation = null;
             try {
                 // Read the file incrementally checking content
-                XmlTextReader XMLTranslation = new XmlTextReader(filename);
+                XMLTranslation = new XmlTextReader(filename);
                 XMLTranslation.XmlResolver = null;
                 XmlNodeType type;
                 String elementName = "";
@@ -731,6 +736,7 @@ namespace Translator {
                 XMLTranslation.Close();
                 success = true;
             } catch {
+                if (XMLTranslation != null) XMLTranslation.Close();
                 success = false;
             }
 
