@@ -268,7 +268,7 @@ namespace Translator {
                 objectText.Count != objectHelp.Count ||
                 objectHelp.Count != objectInfo.Count) {
                 // The shortest list length is taken as the length every list is trimmed toward.
-                int min = objectName.Count<String>();
+                int min = objectName.Count;
                 min = objectText.Count < min ? objectText.Count : min;
                 min = objectHelp.Count < min ? objectHelp.Count : min;
                 min = objectInfo.Count < min ? objectInfo.Count : min;
