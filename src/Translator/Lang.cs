@@ -242,7 +242,7 @@ namespace Translator {
                         }
                     }
                     XMLTranslation.Close();
-                } catch (Exception ex) {
+                } catch (Exception) {
                     if (XMLTranslation != null) XMLTranslation.Close();
                     MessageBox.Show("Language file parsing error. Check file.");
                 }
